@@ -1,0 +1,45 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Starts the menu scene and reads typed lines: "wait S" runs S seconds of game time, any other line
+/// clicks the button of Game's method of that name. After each line, one line of what the screen shows.
+/// </summary>
+public class Program
+{
+
+    public static void Main(string[] args)
+    {
+        Scene.Load(args);
+        string line;
+        while (!Engine.quit && (line = Console.ReadLine()) != null) {
+            line = line.Trim();
+            if (line.StartsWith("wait ")) {
+                Engine.Run(float.Parse(line.Substring(5), CultureInfo.InvariantCulture));
+            } else if (typeof(Game).GetMethod(line, Type.EmptyTypes) == null) {
+                Console.WriteLine("No button calls " + line);
+            } else if (!Scene.Click(line)) {
+                Console.WriteLine("Ignored: input is off (" + line + ")");
+            }
+            if (!Engine.quit) {
+                Console.WriteLine(Shown());
+            }
+        }
+    }
+
+    static string Shown()
+    {
+        Game game = Scene.game;
+        FieldInfo[] fields = typeof(Game).GetFields(BindingFlags.Public | BindingFlags.Instance);
+        var panels = fields.Where(field => field.Name.EndsWith("Tree") && GameObject.Find(field.Name) != null).Select(field => field.Name);
+        var texts = fields.Where(field => field.FieldType == typeof(Text)).Select(field => (Text)field.GetValue(game))
+            .Where(text => !string.IsNullOrEmpty(text.text)).Select(text => text.gameObject.name + " \"" + text.text.Replace("\n", " ") + "\"");
+        return string.Format(CultureInfo.InvariantCulture, "[screen] panels: {0} | texts: {1} | alpha {2:0.###} | fov {3} | music {4:0.##} | timeScale {5} | cursor {6} | AImenu {7} | Trailer {8}",
+            string.Join(" ", panels), string.Join(", ", texts), Game.alpha, game.camera.fieldOfView, game.menuMusic.volume, Time.timeScale,
+            Screen.lockCursor ? "locked" : "free", GameObject.FindGameObjectsWithTag("AImenu").Length, GameObject.FindGameObjectsWithTag("Trailer").Length);
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for Unity's UI: a text field; the host prints what it holds.
+namespace UnityEngine.UI;
+
+public class Text : Component
+{
+    public string text;
+}

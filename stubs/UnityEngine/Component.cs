@@ -1,0 +1,24 @@
+// Stand-in for Unity: a part of a GameObject, found through it.
+namespace UnityEngine;
+
+public class Component : Object
+{
+    internal bool on = true;
+
+    public GameObject gameObject { get; internal set; }
+
+    public bool active { get { return on; } set { on = value; } }
+
+    public Transform transform { get { return gameObject.transform; } }
+
+    public Renderer renderer { get { return gameObject.renderer; } }
+
+    public Camera camera { get { return (Camera)gameObject.GetComponent(typeof(Camera)); } }
+
+    public AudioSource audio { get { return (AudioSource)gameObject.GetComponent(typeof(AudioSource)); } }
+
+    public virtual Component GetComponent(string type)
+    {
+        return gameObject.GetComponent(type);
+    }
+}

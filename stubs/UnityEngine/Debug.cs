@@ -1,0 +1,12 @@
+// Stand-in for Unity: the log goes to standard output.
+using System;
+
+namespace UnityEngine;
+
+public static class Debug
+{
+    public static void Log(object message)
+    {
+        Console.WriteLine(message);
+    }
+}

@@ -1,0 +1,6 @@
+// Stand-in for Unity: an asset that only the renderer or the sound device would use.
+namespace UnityEngine;
+
+public class Flare : Object
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for Unity: Game.cs only declares a field of this type.
+namespace UnityEngine;
+
+public struct Quaternion
+{
+}

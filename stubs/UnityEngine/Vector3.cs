@@ -1,0 +1,18 @@
+// Stand-in for Unity: a point or a set of angles.
+namespace UnityEngine;
+
+public struct Vector3
+{
+    public float x;
+
+    public float y;
+
+    public float z;
+
+    public Vector3(float x, float y, float z)
+    {
+        this.x = x;
+        this.y = y;
+        this.z = z;
+    }
+}
