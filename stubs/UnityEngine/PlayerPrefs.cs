@@ -26,8 +26,13 @@ public static class PlayerPrefs
 
     public static int GetInt(string key)
     {
+        return GetInt(key, 0);
+    }
+
+    public static int GetInt(string key, int defaultValue)
+    {
         int value;
-        return Read().TryGetValue(key, out value) ? value : 0;
+        return Read().TryGetValue(key, out value) ? value : defaultValue;
     }
 
     public static void SetInt(string key, int value)
