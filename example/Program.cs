@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -34,12 +33,10 @@ public class Program
     static string Shown()
     {
         Game game = Scene.game;
-        FieldInfo[] fields = typeof(Game).GetFields(BindingFlags.Public | BindingFlags.Instance);
-        var panels = fields.Where(field => field.Name.EndsWith("Tree") && GameObject.Find(field.Name) != null).Select(field => field.Name);
-        var texts = fields.Where(field => field.FieldType == typeof(Text)).Select(field => (Text)field.GetValue(game))
+        var texts = typeof(Game).GetFields().Where(field => field.FieldType == typeof(Text)).Select(field => (Text)field.GetValue(game))
             .Where(text => !string.IsNullOrEmpty(text.text)).Select(text => text.gameObject.name + " \"" + text.text.Replace("\n", " ") + "\"");
         return string.Format(CultureInfo.InvariantCulture, "[screen] panels: {0} | texts: {1} | alpha {2:0.###} | fov {3} | music {4:0.##} | timeScale {5} | cursor {6} | AImenu {7} | Trailer {8}",
-            string.Join(" ", panels), string.Join(", ", texts), Game.alpha, game.camera.fieldOfView, game.menuMusic.volume, Time.timeScale,
+            Scene.Panels(), string.Join(", ", texts), Game.alpha, game.camera.fieldOfView, game.menuMusic.volume, Time.timeScale,
             Screen.lockCursor ? "locked" : "free", GameObject.FindGameObjectsWithTag("AImenu").Length, GameObject.FindGameObjectsWithTag("Trailer").Length);
     }
 }

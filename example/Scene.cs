@@ -59,6 +59,14 @@ public static class Scene
     }
 
     /// <summary>
+    /// The panels that show, by the names of Game's fields.
+    /// </summary>
+    public static string Panels()
+    {
+        return string.Join(" ", typeof(Game).GetFields().Where(field => field.Name.EndsWith("Tree") && GameObject.Find(field.Name) != null).Select(field => field.Name));
+    }
+
+    /// <summary>
     /// Clicks the button whose target is Game's method, then one frame runs. As in Unity's UI, a
     /// click does nothing while the EventSystem is destroyed or inactive; then it returns false.
     /// </summary>

@@ -11,8 +11,6 @@ public class Component : Object
 
     public Transform transform { get { return gameObject.transform; } }
 
-    public Renderer renderer { get { return gameObject.renderer; } }
-
     public Camera camera { get { return (Camera)gameObject.GetComponent(typeof(Camera)); } }
 
     public AudioSource audio { get { return (AudioSource)gameObject.GetComponent(typeof(AudioSource)); } }

@@ -3,7 +3,7 @@ using System.Collections;
 
 namespace UnityEngine;
 
-public sealed class Coroutine
+sealed class Coroutine
 {
     internal MonoBehaviour owner;
 
