@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Starts the menu scene and reads typed lines: "wait S" runs S seconds of game time, any other line
+/// Starts the menu scene and reads typed lines: "wait S" runs the frames of S seconds, any other line
 /// clicks the button of Game's method of that name. After each line, one line of what the screen shows.
 /// </summary>
 public class Program

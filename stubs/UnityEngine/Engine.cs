@@ -120,10 +120,10 @@ public static class Engine
 
     static void Send(string message)
     {
-        foreach (GameObject target in objects.ToArray()) {
+        foreach (GameObject target in objects.FindAll(found => found.active)) {
             foreach (Component component in target.components.ToArray()) {
                 MonoBehaviour behaviour = component as MonoBehaviour;
-                if (target.active && behaviour != null && behaviour.enabled) {
+                if (behaviour != null && behaviour.enabled) {
                     behaviour.GetType().GetMethod(message, Type.EmptyTypes)?.Invoke(behaviour, null);
                 }
             }
