@@ -30,7 +30,7 @@ public class OptionsTests
     }
 
     [Fact]
-    public void GraphicsSetAppliesTheLevelThenPullsItBackIntoRange()
+    public void GraphicsSetPullsTheLevelBackIntoRangeAndAppliesIt()
     {
         Run.Menu("");
         Run.Click("GraphicsLeft", "GraphicsSet", "GraphicsRight", "GraphicsSet");

@@ -99,12 +99,12 @@ public class PauseTests
     public void SaveshotWritesTheImageShowsTheNoticeThenPausesAgain()
     {
         string folder = Run.Menu("", "pc");
-        Component orbit = Scene.game.GetComponent("SmoothMouseOrbit");
+        Behaviour orbit = (Behaviour)Scene.game.GetComponent("SmoothMouseOrbit");
         Scene.game.pauseTree.active = true;
         Time.timeScale = 0;
         Run.Click("Saveshot");
         Assert.False(Scene.game.pauseTree.active);
-        Assert.False(orbit.active);
+        Assert.False(orbit.enabled);
         string text = Scene.game.screenshotString.text;
         Assert.StartsWith("Saved as: " + folder + "\n \n", text);
         string name = text.Substring(text.LastIndexOf('\n') + 1);
@@ -117,7 +117,7 @@ public class PauseTests
         Engine.Run(2);
         Assert.False(Scene.game.screenTree.active);
         Assert.True(Scene.game.pauseTree.active);
-        Assert.True(orbit.active);
+        Assert.True(orbit.enabled);
         Assert.Equal(0, Time.timeScale);
     }
 }

@@ -53,11 +53,9 @@ public class StartUpTests
         Run.NewDataFolder();
         Run.Save("Lang=1,Intro Played=1,Controls=2");
         Scene.Load();
-        if (!gyroscope) {
-            Input.gyro = null;
-        }
+        SystemInfo.supportsGyroscope = gyroscope;
         Engine.Run(1.1f);
-        Assert.True(!gyroscope || Input.gyro.enabled);
+        Assert.Equal(gyroscope, Input.gyro.enabled);
         Run.Click("OptionsBack");
         Run.AssertSaved("Controls=" + controls);
     }

@@ -7,7 +7,8 @@ public class Component : Object
 
     public GameObject gameObject { get; internal set; }
 
-    public bool active { get { return on; } set { on = value; } }
+    // As in Unity, the whole object's flag, not the component's own.
+    public bool active { get { return gameObject.active; } set { gameObject.active = value; } }
 
     public Transform transform { get { return gameObject.transform; } }
 

@@ -41,7 +41,8 @@ public static class Engine
         quit = false;
         Time.timeScale = 1;
         Screen.lockCursor = false;
-        Input.gyro = new Gyroscope();
+        Input.gyro.enabled = false;
+        SystemInfo.supportsGyroscope = true;
         QualitySettings.level = 0;
     }
 
@@ -84,12 +85,14 @@ public static class Engine
         }
     }
 
-    // One frame: the clock moves, due coroutines resume (each at most once, so a wait shorter than
-    // a frame lasts one), Update and OnGUI run, deferred Destroy calls and a level load are done.
+    // One frame: the clock moves, the coroutines of inactive objects stop, due ones resume (each at
+    // most once, so a wait shorter than a frame lasts one), Update and OnGUI run, deferred Destroy
+    // calls and a level load are done.
     public static void Frame()
     {
         Time.deltaTime = step * Time.timeScale;
         time += Time.deltaTime;
+        routines.RemoveAll(routine => !routine.owner.gameObject.active);
         foreach (Coroutine routine in routines.ToArray()) {
             if (routines.Contains(routine) && routine.due <= time + 1e-6) {
                 Resume(routine);
